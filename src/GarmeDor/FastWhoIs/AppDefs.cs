@@ -190,6 +190,10 @@ namespace GarmeDor.FastWhoIs
         /// Line break of the current platform, used when splitting or building multi-line text.
         /// </summary>
         public static string NEWLINE = System.Environment.NewLine;
+        public static char SPACE = ' ';
+        public static char COMMA = ',';
+        public static int ZERO = 0;
+        public static string EMPTY_STRING = "";
         /// <summary>
         /// Splits a server's not-registered text into separate phrases. A phrase must therefore
         /// never contain this character, or it will be cut in two.
