@@ -190,6 +190,7 @@ namespace GarmeDor.FastWhoIs
 
         // Next Clipboard Viewer In Chain
         private IntPtr _ClipboardViewerNext;
+        private ClipboardViewerStandIn _clipboardViewerStandIn;
 
         private Label lblEachSeconds;
 
@@ -1561,7 +1562,14 @@ namespace GarmeDor.FastWhoIs
             // Leaves the chain by naming our successor, which must be the value last set by
             // SetClipboardViewer or by a WM_CHANGECBCHAIN splice. It needs a valid Handle, so it
             // runs from FormClosing.
-            ChangeClipboardChain(Handle, _ClipboardViewerNext);
+            try
+            {
+                ChangeClipboardChain(Handle, _ClipboardViewerNext);
+            }
+            catch (TypeLoadException)
+            {
+                _clipboardViewerStandIn.Stop();
+            }
         }
 
         public void RegisterClipboardViewer()
@@ -1569,7 +1577,19 @@ namespace GarmeDor.FastWhoIs
             // SetClipboardViewer puts this window at the head of the chain and returns the former
             // head. That handle must be kept, both to forward chain messages and to leave the
             // chain again later.
-            _ClipboardViewerNext = SetClipboardViewer(Handle);
+            try
+            {
+                _ClipboardViewerNext = SetClipboardViewer(Handle);
+            }
+            catch (TypeLoadException)
+            {
+                // No User32 (Mono): the stand-in hands each clipboard change to WndProc instead.
+                _clipboardViewerStandIn = new ClipboardViewerStandIn(delegate
+                {
+                    Message message = Message.Create(Handle, WM_DRAWCLIPBOARD, IntPtr.Zero, IntPtr.Zero);
+                    WndProc(ref message);
+                });
+            }
         }
 
         /// <summary>

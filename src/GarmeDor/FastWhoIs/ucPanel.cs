@@ -196,12 +196,14 @@ namespace GarmeDor.FastWhoIs
 
 		#region Control Events
 		/// <summary>
-		/// Any resize is undone. Assigning Width and Height raises SizeChanged again, but the
-		/// values already match, so it stops. New SizeX or SizeY values apply only on the next
-		/// resize.
+		/// Any resize is undone, unless the control is docked: then its parent decides the size,
+		/// or the two would resize each other without end once font scaling has grown the parent.
+		/// Assigning Width and Height raises SizeChanged again, but the values already match, so
+		/// it stops. New SizeX or SizeY values apply only on the next resize.
 		/// </summary>
 		private void ucPanel_SizeChanged(object sender, EventArgs e)
 		{
+			if (this.Dock != DockStyle.None) return;
 			this.Width = _iSizeX;
 			this.Height  = _iSizeY;
 		}
