@@ -36,7 +36,8 @@ namespace FastWhoIs.Tests
         public static List<string> StartProgram(string[] args, Action<frmMain> body, bool answerYes = true)
         {
             Exception failure = null;
-            var messages = AnswerMessages(answerYes);
+            var messages = new List<string>();
+            Timer answerer = AnswerMessages(answerYes, messages);
             var starter = new Timer { Interval = 200 };
             starter.Tick += delegate
             {
@@ -56,17 +57,30 @@ namespace FastWhoIs.Tests
             typeof(frmMain).Assembly.GetType("GarmeDor.FastWhoIs.Program").GetMethod("Main", All)
                 .Invoke(null, new object[] { args });
             starter.Dispose();
+            answerer.Dispose();
             if (failure != null) throw new Exception("Test body failed", failure);
             return messages;
         }
 
-        /// <summary>Closes each message window that appears, as OK/Yes or as No.</summary>
-        public static List<string> AnswerMessages(bool yes)
+        /// <summary>The file the next file dialog chooses, as a user typing its name.</summary>
+        public static string FileToChoose;
+
+        /// <summary>
+        /// Closes each message window that appears, as OK/Yes or as No, and answers each file
+        /// dialog with FileToChoose.
+        /// </summary>
+        public static Timer AnswerMessages(bool yes, List<string> seen)
         {
-            var seen = new List<string>();
             var answerer = new Timer { Interval = 100 };
             answerer.Tick += delegate
             {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(d => d.Visible && d.GetType().Name == "DialogForm").ToList())
+                {
+                    Label name = f.Controls.OfType<Label>().FirstOrDefault(l => l.Text == "File name:");
+                    if (name == null) continue;
+                    f.Controls.OfType<ComboBox>().OrderBy(c => Math.Abs(c.Top - name.Top)).First().Text = FileToChoose;
+                    ((Button)f.AcceptButton).PerformClick();
+                }
                 foreach (Form f in Application.OpenForms.OfType<frmCustomMessageWindow>().ToList())
                 {
                     if (!f.Visible) continue;
@@ -75,7 +89,7 @@ namespace FastWhoIs.Tests
                 }
             };
             answerer.Start();
-            return seen;
+            return answerer;
         }
 
         public static bool IsQueryRunning(frmMain main)

@@ -54,14 +54,18 @@ namespace FastWhoIs.Tests
         public void QueryShowsAnswersFollowsReferralAndReportsUnreachableServer()
         {
             // The registry refers taken.com to whois.registrar.test (127.0.0.2, see README).
-            TcpListener registry = Listen("127.0.0.1", q => q == "taken.com"
-                ? "Domain Name: TAKEN.COM\r\nWhois Server: whois.registrar.test\r\n"
-                : "No match for \"" + q + "\".\r\n");
+            TcpListener registry = Listen("127.0.0.1", q =>
+            {
+                if (q == "slow.com") Thread.Sleep(1500);
+                return q == "taken.com"
+                    ? "Domain Name: TAKEN.COM\r\nWhois Server: whois.registrar.test\r\n"
+                    : "No match for \"" + q + "\".\r\n";
+            });
             TcpListener registrar = Listen("127.0.0.2", q => "Domain Name: " + q + "\r\nRegistrant Name: Holder of " + q + "\r\n");
             try
             {
                 Ui.NewDataFolder();
-                Ui.StartProgram(new string[] { "normal" }, main =>
+                var messages = Ui.StartProgram(new string[] { "normal" }, main =>
                 {
                     main.chkRunWhoIsQueryOnText.Checked = false;
                     main.cmbWhoIsServers.Text = "localhost";
@@ -71,6 +75,13 @@ namespace FastWhoIs.Tests
                     Assert.StartsWith("TRIAL VERSION OF FASTWHOIS.", free);
 
                     Assert.Contains("Registrant Name: Holder of taken.com", Run(main, "http://www.taken.com"));
+
+                    // Closing is refused while a query runs.
+                    Ui.Get<ComboBox>(main, "cmbClipboardStrings").Text = "slow.com";
+                    Ui.Click(main, "btnRunQueryDomain");
+                    main.Close();
+                    Assert.False(main.IsDisposed);
+                    Assert.True(Ui.WaitFor(() => Ui.Get<Button>(main, "btnRunQueryDomain").Enabled, 30000));
 
                     // All servers: the one that cannot be reached gives an ERROR line.
                     main.cmbWhoIsServers.Items.Clear();
@@ -84,6 +95,7 @@ namespace FastWhoIs.Tests
                     Assert.Contains("No match for \"free.com\"", all);
                     Assert.Contains("ERROR Querying Server 127.0.0.3 for Domain free.com", all);
                 });
+                Assert.Contains(messages, m => m.Contains(AppDefs.ERROR_GUI_WHOIS_PROCESS_IS_RUNNING_CANNOT_CLOSE_WINDOW_TEXT));
             }
             finally
             {

@@ -404,13 +404,14 @@ namespace GarmeDor.FastWhoIs
                         }
 
                         // Lines that do not split into exactly two parts are skipped, including
-                        // lines where the value itself contains the separator.
+                        // lines where the value itself contains the separator. Keys are upper-cased;
+                        // values keep their case, since paths are case-sensitive outside Windows.
                         string[] PropertyLine = line.Split(separator);
 
                         //avoid dups
                         if (PropertyLine.Length == 2 && hstHashTable.Contains(PropertyLine[0].ToUpper()) != true)
                         {
-                            hstHashTable.Add((PropertyLine[0]).ToUpper(), (PropertyLine[1]).ToUpper());
+                            hstHashTable.Add((PropertyLine[0]).ToUpper(), PropertyLine[1]);
                         }
 
                     }//end while

@@ -1773,15 +1773,14 @@ namespace GarmeDor.FastWhoIs
                     // ReadClipboardTextEvery
                     if (htableSettings.Contains("ReadClipboardTextEvery".ToUpper()))
                     {
-                        // Keys are stored upper case and values are compared with "TRUE" or
-                        // "FALSE" through object Equals, so only an upper-case string matches. Any
-                        // other value leaves the control unchanged. Setting Checked raises
+                        // Keys are stored upper case and values are upper-cased here to compare
+                        // with "TRUE" or "FALSE". Any other value leaves the control unchanged. Setting Checked raises
                         // CheckedChanged, so the timers follow.
-                        if (htableSettings["ReadClipboardTextEvery".ToUpper()].Equals("true".ToUpper()))
+                        if (htableSettings["ReadClipboardTextEvery".ToUpper()].ToString().ToUpper().Equals("true".ToUpper()))
                         {
                             chkReadFromClipboard.Checked = true;
                         }
-                        else if (htableSettings["ReadClipboardTextEvery".ToUpper()].Equals("false".ToUpper()))
+                        else if (htableSettings["ReadClipboardTextEvery".ToUpper()].ToString().ToUpper().Equals("false".ToUpper()))
                         {
                             chkReadFromClipboard.Checked = false;
                         }
@@ -1809,11 +1808,11 @@ namespace GarmeDor.FastWhoIs
                     // RunWhoisQueryEvery
                     if (htableSettings.Contains("RunWhoisQueryEvery".ToUpper()))
                     {
-                        if (htableSettings["RunWhoisQueryEvery".ToUpper()].Equals("true".ToUpper()))
+                        if (htableSettings["RunWhoisQueryEvery".ToUpper()].ToString().ToUpper().Equals("true".ToUpper()))
                         {
                             chkRunWhoIsQueryOnText.Checked = true;
                         }
-                        else if (htableSettings["RunWhoisQueryEvery".ToUpper()].Equals("false".ToUpper()))
+                        else if (htableSettings["RunWhoisQueryEvery".ToUpper()].ToString().ToUpper().Equals("false".ToUpper()))
                         {
                             chkRunWhoIsQueryOnText.Checked = false;
                         }
@@ -1861,11 +1860,11 @@ namespace GarmeDor.FastWhoIs
                     // UseSelectedServer
                     if (htableSettings.Contains("UseSelectedServer".ToUpper()))
                     {
-                        if (htableSettings["UseSelectedServer".ToUpper()].Equals("true".ToUpper()))
+                        if (htableSettings["UseSelectedServer".ToUpper()].ToString().ToUpper().Equals("true".ToUpper()))
                         {
                             rdoUseSelectedServer.Checked = true;
                         }
-                        else if (htableSettings["UseSelectedServer".ToUpper()].Equals("false".ToUpper()))
+                        else if (htableSettings["UseSelectedServer".ToUpper()].ToString().ToUpper().Equals("false".ToUpper()))
                         {
                             // "FALSE" selects all servers rather than clearing the selected-server
                             // option.
@@ -1876,11 +1875,11 @@ namespace GarmeDor.FastWhoIs
                     // AppendQueryResultToList
                     if (htableSettings.Contains("AppendQueryResultToList".ToUpper()))
                     {
-                        if (htableSettings["AppendQueryResultToList".ToUpper()].Equals("true".ToUpper()))
+                        if (htableSettings["AppendQueryResultToList".ToUpper()].ToString().ToUpper().Equals("true".ToUpper()))
                         {
                             rdoAppendQueryResultToList.Checked = true;
                         }
-                        else if (htableSettings["AppendQueryResultToList".ToUpper()].Equals("false".ToUpper()))
+                        else if (htableSettings["AppendQueryResultToList".ToUpper()].ToString().ToUpper().Equals("false".ToUpper()))
                         {
                             rdoResetListAddQueryResult.Checked = true;
                         }
@@ -1889,11 +1888,11 @@ namespace GarmeDor.FastWhoIs
                     // WriteQueryToFile
                     if (htableSettings.Contains("WriteQueryToFile".ToUpper()))
                     {
-                        if (htableSettings["WriteQueryToFile".ToUpper()].Equals("true".ToUpper()))
+                        if (htableSettings["WriteQueryToFile".ToUpper()].ToString().ToUpper().Equals("true".ToUpper()))
                         {
                             chkExportResultToFile.Checked = true;
                         }
-                        else if (htableSettings["WriteQueryToFile".ToUpper()].Equals("false".ToUpper()))
+                        else if (htableSettings["WriteQueryToFile".ToUpper()].ToString().ToUpper().Equals("false".ToUpper()))
                         {
                             chkExportResultToFile.Checked = false;
                         }
@@ -1902,11 +1901,11 @@ namespace GarmeDor.FastWhoIs
                     // AppendToFile
                     if (htableSettings.Contains("AppendToFile".ToUpper()))
                     {
-                        if (htableSettings["AppendToFile".ToUpper()].Equals("true".ToUpper()))
+                        if (htableSettings["AppendToFile".ToUpper()].ToString().ToUpper().Equals("true".ToUpper()))
                         {
                             chkAppendQueryToFile.Checked = true;
                         }
-                        else if (htableSettings["AppendToFile".ToUpper()].Equals("false".ToUpper()))
+                        else if (htableSettings["AppendToFile".ToUpper()].ToString().ToUpper().Equals("false".ToUpper()))
                         {
                             chkAppendQueryToFile.Checked = false;
                         }
@@ -4144,9 +4143,9 @@ namespace GarmeDor.FastWhoIs
                                                  AppDefs.APPLICATION_STARTUP_MODE.TRAY);
                 if (!ok)
                 {
-                    if (error.ErrorNumber != 0)
+                    if (shortOp.Error.ErrorNumber != 0)
                     {
-                        error.HandleError(true, false);
+                        shortOp.Error.HandleError(true, false);
                         return;
                     }
                 }
