@@ -44,7 +44,7 @@ namespace FastWhoIs.Tests
                 frmMain main = Application.OpenForms.OfType<frmMain>().FirstOrDefault();
                 if (main == null) return;
                 starter.Stop();
-                try { body(main); }
+                try { body(main); ThrowWindowFailure(); }
                 catch (Exception e) { failure = e; }
                 finally
                 {
@@ -60,6 +60,34 @@ namespace FastWhoIs.Tests
             answerer.Dispose();
             if (failure != null) throw new Exception("Test body failed", failure);
             return messages;
+        }
+
+        private static Exception _windowFailure;
+
+        /// <summary>
+        /// Once a window of the type is shown (a modal one too), runs the body on it and closes
+        /// it; a failure is thrown by the next ThrowWindowFailure.
+        /// </summary>
+        public static void WhenOpen<T>(Action<T> body) where T : Form
+        {
+            var opener = new Timer { Interval = 100 };
+            opener.Tick += delegate
+            {
+                T window = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (window == null) return;
+                opener.Dispose();
+                try { body(window); }
+                catch (Exception e) { _windowFailure = e; }
+                finally { window.Close(); }
+            };
+            opener.Start();
+        }
+
+        public static void ThrowWindowFailure()
+        {
+            Exception failure = _windowFailure;
+            _windowFailure = null;
+            if (failure != null) throw new Exception("Window body failed", failure);
         }
 
         /// <summary>The file the next file dialog chooses, as a user typing its name.</summary>
