@@ -815,6 +815,7 @@ namespace GarmeDor.FastWhoIs
             this.ucExit.TabIndex = 0;
             this.ucExit.ToolTip = "Close";
             this.ucExit.ClickedUp += new FastWhoIs.ucPanel.FunctionToHandle(this.ucExit_ClickedUp);
+            this.ucExit.MouseMovedOver += new FastWhoIs.ucPanel.FunctionToHandleMouseMovedOver(this.ucExit_MouseMovedOver);
             // 
             // frmSupport
             // 
