@@ -9,11 +9,6 @@ namespace FastWhoIs.Tests
 {
     public class HttpDomainsTests
     {
-        private static string Temp(string extension)
-        {
-            return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + extension);
-        }
-
         /// <summary>Parses the selected address and waits for its thread to report.</summary>
         private static void Parse(frmHttpDomains window, string address)
         {
@@ -28,7 +23,7 @@ namespace FastWhoIs.Tests
         [Fact]
         public void GatheredNamesFromFileGoToTheQueueAndUnreachableUrlReportsError()
         {
-            string page = Temp(".html");
+            string page = Ui.TempFile(".html");
             File.WriteAllText(page, "<p>Mail bravo.net or visit <a href=\"x\">verylongdomainname.org</a>, also bravo.net</p>");
             const string unreachable = "http://127.0.0.1:9/page.html";
             Ui.NewDataFolder();
@@ -63,7 +58,7 @@ namespace FastWhoIs.Tests
                     Assert.True(main.Queue.Count > 0);
                     Assert.All(main.Queue.Cast<AppGenericObject>(), o => Assert.True(o.Object1.ToString().Length <= 10));
 
-                    Ui.FileToChoose = Temp(".txt");
+                    Ui.FileToChoose = Ui.TempFile(".txt");
                     Ui.Click(window, "btnExportDomainNames");
                     Ui.Click(window, "btnClearDomainNames");
                     Assert.Empty(names.Items);
@@ -107,7 +102,7 @@ namespace FastWhoIs.Tests
                     string[] rows = PatternRows(window);
                     Assert.Equal(@"|||[a-z]+\.test", rows.Last());
 
-                    Ui.FileToChoose = Temp(".xml");
+                    Ui.FileToChoose = Ui.TempFile(".xml");
                     Ui.Click(window, "btnExportPatterns");
                     Ui.Click(window, "btnClearPatterns");
                     Assert.Empty(PatternRows(window));

@@ -14,13 +14,6 @@ namespace FastWhoIs.Tests
             return combo.Items.Cast<object>().Select(o => o.ToString()).ToArray();
         }
 
-        private static string TempFile(string content)
-        {
-            string path = Path.Combine(Path.GetTempPath(), System.Guid.NewGuid().ToString("N") + ".txt");
-            if (content != null) File.WriteAllText(path, content);
-            return path;
-        }
-
         [Fact]
         public void DomainListRemoveResetImportExport()
         {
@@ -28,7 +21,7 @@ namespace FastWhoIs.Tests
             Ui.StartProgram(new[] { "normal" }, main =>
             {
                 var domains = Ui.Get<ComboBox>(main, "cmbClipboardStrings");
-                Ui.FileToChoose = TempFile("a.com\nb.com\n\nc.com\n");
+                Ui.FileToChoose = Ui.TempFile(".txt", "a.com\nb.com\n\nc.com\n");
                 Ui.Click(main, "btnImportDomains");
                 Assert.Equal(new[] { "a.com", "b.com", "c.com" }, Items(domains));
 
@@ -36,7 +29,7 @@ namespace FastWhoIs.Tests
                 Ui.Click(main, "btnRemoveClipboardString");
                 Assert.Equal("a.com", domains.Text);
 
-                Ui.FileToChoose = TempFile(null);
+                Ui.FileToChoose = Ui.TempFile(".txt");
                 Ui.Click(main, "btnExportDomains");
                 Assert.Equal("a.com" + AppDefs.NEWLINE + "c.com" + AppDefs.NEWLINE, File.ReadAllText(Ui.FileToChoose));
 
@@ -61,7 +54,7 @@ namespace FastWhoIs.Tests
                 Ui.Call(main, "cmbWhoIsServers_Leave", null, null);
                 Assert.Equal(new[] { "localhost" }, Items(servers));
 
-                Ui.FileToChoose = TempFile("whois.one.test\nwhois.two.test\n");
+                Ui.FileToChoose = Ui.TempFile(".txt", "whois.one.test\nwhois.two.test\n");
                 Ui.Click(main, "btnImportServers");
                 Assert.Equal(new[] { "whois.one.test", "whois.two.test" }, Items(servers));
                 // An imported server without a configuration file gets the defaults.
@@ -69,7 +62,7 @@ namespace FastWhoIs.Tests
 
                 servers.Text = "whois.one.test";
                 Ui.Click(main, "btnRemoveWhoIsServer");
-                Ui.FileToChoose = TempFile(null);
+                Ui.FileToChoose = Ui.TempFile(".txt");
                 Ui.Click(main, "btnExportServers");
                 Assert.Equal("whois.two.test" + AppDefs.NEWLINE, File.ReadAllText(Ui.FileToChoose));
 
@@ -93,7 +86,7 @@ namespace FastWhoIs.Tests
             Ui.StartProgram(new[] { "normal" }, main =>
             {
                 var result = Ui.Get<RichTextBox>(main, "txtQueryResult");
-                string file = TempFile("");
+                string file = Ui.TempFile(".txt", "");
                 Ui.Get<TextBox>(main, "txtFileToStore").Text = file;
                 Ui.Get<CheckBox>(main, "chkExportResultToFile").Checked = true;
                 Ui.Get<CheckBox>(main, "chkAppendQueryToFile").Checked = true;
@@ -145,7 +138,7 @@ namespace FastWhoIs.Tests
         [Fact]
         public void RunOnStartUpCreatesAndRemovesTheTrayShortcut()
         {
-            string folder = Path.GetDirectoryName(TempFile(null));
+            string folder = Path.GetDirectoryName(Ui.TempFile(".txt"));
             string work = Path.Combine(folder, System.Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(work);
             string before = Directory.GetCurrentDirectory();
@@ -183,7 +176,7 @@ namespace FastWhoIs.Tests
         public void SettingsAreSavedOnCloseAndRestoredOnTheNextStart()
         {
             Ui.NewDataFolder();
-            string output = TempFile("");
+            string output = Ui.TempFile(".txt", "");
             Ui.StartProgram(new[] { "normal" }, main =>
             {
                 Ui.Get<NumericUpDown>(main, "txtSeconds").Value = 7;

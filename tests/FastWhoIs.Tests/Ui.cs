@@ -90,6 +90,14 @@ namespace FastWhoIs.Tests
             if (failure != null) throw new Exception("Window body failed", failure);
         }
 
+        /// <summary>A new temporary file name, the file written when content is given.</summary>
+        public static string TempFile(string extension, string content = null)
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + extension);
+            if (content != null) File.WriteAllText(path, content);
+            return path;
+        }
+
         /// <summary>The file the next file dialog chooses, as a user typing its name.</summary>
         public static string FileToChoose;
 

@@ -73,7 +73,7 @@ namespace FastWhoIs.Tests
                 Ui.Click(window, "btnRemoveItem");
                 Assert.Equal(new[] { "one.com", "three.com" }, queue.Cast<AppGenericObject>().Select(o => o.Object1));
 
-                Ui.FileToChoose = Path.Combine(Path.GetTempPath(), System.Guid.NewGuid().ToString("N") + ".txt");
+                Ui.FileToChoose = Ui.TempFile(".txt");
                 Ui.Click(window, "btnExportItems");
                 Assert.Equal("one.com" + AppDefs.NEWLINE + "three.com", File.ReadAllText(Ui.FileToChoose));
 
