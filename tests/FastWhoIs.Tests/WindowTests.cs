@@ -20,12 +20,16 @@ namespace FastWhoIs.Tests
                 Assert.Equal(AppDefs.ERROR_TYPE_QUESTION_TITLE, window.Text);
                 Assert.Equal("the question", window.Controls.Find("lblUserText", true)[0].Text);
                 Assert.Equal(AppDefs.MESSAGE_WINDOW_NO_DETAILS_SIZE, window.Height);
+                Control text = window.Controls.Find("txtDetails", true)[0];
+                Assert.False(text.Visible);
                 var details = (Button)window.Controls.Find("btnDetails", true)[0];
                 details.PerformClick();
                 Assert.Equal(AppDefs.MESSAGE_WINDOW_SHOW_DETAILS_SIZE, window.Height);
-                Assert.Equal("the details", window.Controls.Find("txtDetails", true)[0].Text);
+                Assert.True(text.Visible);
+                Assert.Equal("the details", text.Text);
                 details.PerformClick();
                 Assert.Equal(AppDefs.MESSAGE_WINDOW_NO_DETAILS_SIZE, window.Height);
+                Assert.False(text.Visible);
                 Assert.Equal("Yes", window.Controls.Find("btnOK", true)[0].Text);
                 ((Button)window.Controls.Find("btnOK", true)[0]).PerformClick();
             });

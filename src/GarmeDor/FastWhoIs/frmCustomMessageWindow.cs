@@ -146,6 +146,7 @@ namespace GarmeDor.FastWhoIs
                 AcceptButton = btnOK;
 
                 _bShowDetails = false;
+                txtDetails.Visible = false;
                 Height = AppDefs.MESSAGE_WINDOW_NO_DETAILS_SIZE;
             }
             catch (Exception)
@@ -159,6 +160,7 @@ namespace GarmeDor.FastWhoIs
         {
             _bShowDetails = !_bShowDetails;
             btnDetails.Text = _bShowDetails ? "Hide Details" : "Show Details";
+            txtDetails.Visible = _bShowDetails;
             Height = _bShowDetails ? AppDefs.MESSAGE_WINDOW_SHOW_DETAILS_SIZE : AppDefs.MESSAGE_WINDOW_NO_DETAILS_SIZE;
         }
 
