@@ -188,6 +188,9 @@ namespace FastWhoIs.Tests
                 Ui.Get<TextBox>(main, "txtFileToStore").Text = output;
                 AppCurrentContext.GetInstance().WorkingFolder = Path.GetDirectoryName(output);
                 AppCurrentContext.GetInstance().QueueWindowBackgroundColor = System.Drawing.Color.FromArgb(10, 20, 30);
+                // Quit, answered Yes, closes the window and saves.
+                Ui.Call(main, "ucExit_ClickedUp", null, null, null);
+                Assert.True(main.IsDisposed);
             });
             AppCurrentContext.GetInstance().WorkingFolder = "";
             AppCurrentContext.GetInstance().QueueWindowBackgroundColor = System.Drawing.Color.White;

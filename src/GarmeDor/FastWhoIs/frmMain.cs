@@ -3616,7 +3616,8 @@ namespace GarmeDor.FastWhoIs
         }
 
         /// <summary>
-        /// Application.Exit raises FormClosing, so a live query thread still blocks the exit.
+        /// Closes the main window, as the tray menu's Exit does: FormClosing still refuses while a
+        /// query thread runs, FormClosed saves the settings, and the program ends with the window.
         /// </summary>
         private void ucExit_ClickedUp(object sender, EventArgs e, object extra)
         {
@@ -3631,7 +3632,7 @@ namespace GarmeDor.FastWhoIs
             {
                 try
                 {
-                    Application.Exit();
+                    Close();
                 }
                 catch (Exception ex)
                 {
