@@ -77,6 +77,19 @@ namespace FastWhoIs.Tests
                 Ui.Click(main, "btnLoadDefaultWhoIsServers");
                 Assert.Equal("whois.tucows.com", servers.Items[0].ToString());
             });
+
+            // A later start (a new process: the list text is not yet filled) rebuilds a deleted default file.
+            AppCurrentContext.GetInstance().DefaultWhoIsServers = "";
+            Ui.StartProgram(new[] { "normal" }, main =>
+            {
+                string defaults = Path.Combine(data, AppDefs.DEFAULT_WHOIS_SERVER_FILE);
+                File.Delete(defaults);
+                Ui.Click(main, "btnResetWhoIsServers");
+                Ui.Click(main, "btnLoadDefaultWhoIsServers");
+                var builtIn = AppCurrentContext.GetInstance().WhoIsServers.Cast<AppWhoIsServer>().Select(w => w.WhoIsServerURL);
+                Assert.Equal(string.Concat(builtIn.Select(url => url + AppDefs.NEWLINE)), File.ReadAllText(defaults));
+                Assert.Equal(builtIn, Items(main.cmbWhoIsServers));
+            });
         }
 
         [Fact]
@@ -138,38 +151,26 @@ namespace FastWhoIs.Tests
         [Fact]
         public void RunOnStartUpCreatesAndRemovesTheTrayShortcut()
         {
-            string folder = Path.GetDirectoryName(Ui.TempFile(".txt"));
-            string work = Path.Combine(folder, System.Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(work);
-            string before = Directory.GetCurrentDirectory();
-            Directory.SetCurrentDirectory(work);
-            try
+            Ui.NewDataFolder();
+            // The system gives no startup folder under Mono: the per-user autostart folder serves.
+            string autostart = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), "autostart");
+            Ui.StartProgram(new[] { "normal" }, main =>
             {
-                Ui.NewDataFolder();
-                Ui.StartProgram(new[] { "normal" }, main =>
-                {
-                    var menu = Ui.Get<ContextMenuStrip>(main, "mnuFastWhoIs").Items["runOnSTARTUPToolStripMenuItem"];
-                    // The startup folder is what the system reports: empty under Mono.
-                    string shortcut = Path.Combine(AppCurrentContext.GetInstance().StartUpFolder, AppDefs.APPLICATION_STARTUP_SHORTCUT_NAME);
-                    Ui.Call(main, "runOnSTARTUPToolStripMenuItem_Click", null, null);
-                    Assert.EndsWith("tray", File.ReadAllText(shortcut));
-                    Assert.Equal("Don't Run on START UP", menu.Text);
+                var menu = Ui.Get<ContextMenuStrip>(main, "mnuFastWhoIs").Items["runOnSTARTUPToolStripMenuItem"];
+                string shortcut = Path.Combine(autostart, AppDefs.APPLICATION_STARTUP_SHORTCUT_NAME);
+                Ui.Call(main, "runOnSTARTUPToolStripMenuItem_Click", null, null);
+                Assert.EndsWith("tray", File.ReadAllText(shortcut));
+                Assert.Equal("Don't Run on START UP", menu.Text);
 
-                    Ui.Call(main, "runOnSTARTUPToolStripMenuItem_Click", null, null);
-                    Assert.False(File.Exists(shortcut));
-                    Assert.Equal("Run on START UP", menu.Text);
+                Ui.Call(main, "runOnSTARTUPToolStripMenuItem_Click", null, null);
+                Assert.False(File.Exists(shortcut));
+                Assert.Equal("Run on START UP", menu.Text);
 
-                    // The batch fallback alone also counts as running on start up.
-                    File.WriteAllText(AppDefs.APPLICATION_STARTUP_SHORTCUT_NAME_BAT, "start");
-                    AppCurrentContext.GetInstance().GetStatusOfRunningOnStartUp();
-                    Assert.True(AppCurrentContext.GetInstance().StartUpShortcutExists);
-                    File.Delete(AppDefs.APPLICATION_STARTUP_SHORTCUT_NAME_BAT);
-                });
-            }
-            finally
-            {
-                Directory.SetCurrentDirectory(before);
-            }
+                // The batch fallback alone also counts as running on start up.
+                File.WriteAllText(Path.Combine(autostart, AppDefs.APPLICATION_STARTUP_SHORTCUT_NAME_BAT), "start");
+                AppCurrentContext.GetInstance().GetStatusOfRunningOnStartUp();
+                Assert.True(AppCurrentContext.GetInstance().StartUpShortcutExists);
+            });
         }
 
         [Fact]

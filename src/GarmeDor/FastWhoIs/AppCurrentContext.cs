@@ -47,12 +47,18 @@ namespace GarmeDor.FastWhoIs
         }
 
         /// <summary>
-        /// Sets the per-user data folder, the startup folder and the default whois servers.
+        /// Sets the per-user data folder, the startup folder (the per-user autostart folder, made if
+        /// missing, where the system gives none) and the default whois servers and their list text.
         /// </summary>
         public void InitializeCurrentContext()
         {
             _sLicenseFileFolder = SettingsFolder;
             _sStartUpFolder = Environment.GetFolderPath(Environment.SpecialFolder.Startup);
+            if (_sStartUpFolder.Length == 0)
+            {
+                _sStartUpFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "autostart");
+                Directory.CreateDirectory(_sStartUpFolder);
+            }
             _arrWhoIsServers = new ArrayList(new AppWhoIsServer[] {
                 AppDefs.WHOIS_TUCOWS_COM, AppDefs.WHOIS_RIPE_NET, AppDefs.WHOIS_CRSNIC_NET,
                 AppDefs.WHOIS_PUBLICDOMAINREGISTRY_COM, AppDefs.WHOIS_NAMES4EVER_COM, AppDefs.WHOIS_ENTERPRICE_NET,
@@ -64,6 +70,11 @@ namespace GarmeDor.FastWhoIs
                 AppDefs.WHOIS_DOMAINNAMESALES_COM, AppDefs.WHOIS_STARGATEINC_COM, AppDefs.WHOIS_SCHLUND_INFO,
                 AppDefs.WHOIS_LIBRIS_COM, AppDefs.WHOIS_INTERDOMAIN_NET, AppDefs.WHOIS_NETWORKSOLUTIONS_COM,
                 AppDefs.WHOIS_GODADDY_COM });
+            _sDefaultWhoIsServers = String.Empty;
+            foreach (AppWhoIsServer whois in _arrWhoIsServers)
+            {
+                _sDefaultWhoIsServers += whois.WhoIsServerURL + AppDefs.NEWLINE;
+            }
         }
 
         /// <summary>
