@@ -171,6 +171,16 @@ namespace FastWhoIs.Tests
                 AppCurrentContext.GetInstance().GetStatusOfRunningOnStartUp();
                 Assert.True(AppCurrentContext.GetInstance().StartUpShortcutExists);
             });
+
+            // A file where the autostart folder goes stops only "Run on START UP", not the start.
+            Ui.NewDataFolder();
+            File.WriteAllText(Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), "autostart"), "");
+            var messages = Ui.StartProgram(new[] { "normal" }, main =>
+            {
+                Ui.Call(main, "runOnSTARTUPToolStripMenuItem_Click", null, null);
+                Assert.Equal("Run on START UP", Ui.Get<ContextMenuStrip>(main, "mnuFastWhoIs").Items["runOnSTARTUPToolStripMenuItem"].Text);
+            });
+            Assert.Contains(messages, m => m.Contains(AppDefs.ERROR_SHORTCUT_COULD_NOT_CREATE_TEXT));
         }
 
         [Fact]

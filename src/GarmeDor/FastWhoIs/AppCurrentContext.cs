@@ -47,18 +47,16 @@ namespace GarmeDor.FastWhoIs
         }
 
         /// <summary>
-        /// Sets the per-user data folder, the startup folder (the per-user autostart folder, made if
-        /// missing, where the system gives none) and the default whois servers and their list text.
+        /// Sets the per-user data folder, the startup folder (the per-user autostart folder where the
+        /// system gives none; it is made when the start-up entry is first written) and the default
+        /// whois servers and their list text.
         /// </summary>
         public void InitializeCurrentContext()
         {
             _sLicenseFileFolder = SettingsFolder;
             _sStartUpFolder = Environment.GetFolderPath(Environment.SpecialFolder.Startup);
             if (_sStartUpFolder.Length == 0)
-            {
                 _sStartUpFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "autostart");
-                Directory.CreateDirectory(_sStartUpFolder);
-            }
             _arrWhoIsServers = new ArrayList(new AppWhoIsServer[] {
                 AppDefs.WHOIS_TUCOWS_COM, AppDefs.WHOIS_RIPE_NET, AppDefs.WHOIS_CRSNIC_NET,
                 AppDefs.WHOIS_PUBLICDOMAINREGISTRY_COM, AppDefs.WHOIS_NAMES4EVER_COM, AppDefs.WHOIS_ENTERPRICE_NET,

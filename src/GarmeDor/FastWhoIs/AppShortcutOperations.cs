@@ -41,6 +41,8 @@ namespace GarmeDor.FastWhoIs
 
             try
             {
+                Directory.CreateDirectory(startUpFolder);
+
                 //Object to use the COM object.
                 WshShell = new WshShellClass();
 
