@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -94,6 +95,11 @@ namespace FastWhoIs.Tests
                     string all = Run(main, "free.com");
                     Assert.Contains("No match for \"free.com\"", all);
                     Assert.Contains("ERROR Querying Server 127.0.0.3 for Domain free.com", all);
+
+                    // After the refused close, the window still reads the clipboard.
+                    Ui.Get<NumericUpDown>(main, "txtSeconds").Value = 0;
+                    Clipboard.SetText("copied.com");
+                    Assert.True(Ui.WaitFor(() => main.Queue.Cast<AppGenericObject>().Any(o => "copied.com".Equals(o.Object1)), 3000));
                 });
                 Assert.Contains(messages, m => m.Contains(AppDefs.ERROR_GUI_WHOIS_PROCESS_IS_RUNNING_CANNOT_CLOSE_WINDOW_TEXT));
             }

@@ -1605,25 +1605,30 @@ namespace GarmeDor.FastWhoIs
                 switch (message.Msg)
                 {
                     case WM_DRAWCLIPBOARD:
-                        // Only text is cached. When the clipboard is cleared or holds non-text
-                        // data, the previous text stays in latestClipboardTextReadFromChain, and
-                        // the repeat check in timer1_Tick keeps it from being queued again.
-                        if (Clipboard.ContainsText())
+                        try
                         {
-                            latestClipboardTextReadFromChain = Clipboard.GetText();
-                        }
+                            // Only text is cached. When the clipboard is cleared or holds non-text
+                            // data, the previous text stays in latestClipboardTextReadFromChain, and
+                            // the repeat check in timer1_Tick keeps it from being queued again.
+                            if (Clipboard.ContainsText())
+                            {
+                                latestClipboardTextReadFromChain = Clipboard.GetText();
+                            }
 
-                        // An interval of 0 seconds means event-driven reading. timer1 is switched
-                        // off in that mode, so the tick handler is run here directly, once per
-                        // clipboard change.
-                        if (chkReadFromClipboard.Checked && (int) txtSeconds.Value == 0)
+                            // An interval of 0 seconds means event-driven reading. timer1 is switched
+                            // off in that mode, so the tick handler is run here directly, once per
+                            // clipboard change.
+                            if (chkReadFromClipboard.Checked && (int) txtSeconds.Value == 0)
+                            {
+                                timer1_Tick(null, null);
+                            }
+                        }
+                        finally
                         {
-                            timer1_Tick(null, null);
+                            // Forwarding after our own handling, even when reading the clipboard
+                            // failed, keeps the rest of the chain informed of the change.
+                            SendMessage(_ClipboardViewerNext, message.Msg, message.WParam, message.LParam);
                         }
-
-                        // Forwarding after our own handling keeps the rest of the chain informed
-                        // of the change.
-                        SendMessage(_ClipboardViewerNext, message.Msg, message.WParam, message.LParam);
                         break;
 
                     case WM_CHANGECBCHAIN:
@@ -2885,11 +2890,10 @@ namespace GarmeDor.FastWhoIs
 
         /// <summary>
         /// Closing is cancelled while the worker thread is alive; the query has to be stopped
-        /// first.
+        /// first. Only a window that closes leaves the clipboard viewer chain.
         /// </summary>
         private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
-            UnregisterClipboardViewer();
             if (myThread != null)
             {
                 bool ifAlive = myThread.IsAlive;
@@ -2902,6 +2906,10 @@ namespace GarmeDor.FastWhoIs
                     error.HandleError(true, false);
                     e.Cancel = true;
                 }
+            }
+            if (!e.Cancel)
+            {
+                UnregisterClipboardViewer();
             }
         }
 
@@ -3165,6 +3173,12 @@ namespace GarmeDor.FastWhoIs
                         if (openFileDialog1.ShowDialog() == DialogResult.OK)
                         {
                             outputFile = openFileDialog1.FileName;
+                        }
+                        else
+                        {
+                            // Cancelled: nothing is written.
+                            openFileDialog1.Dispose();
+                            return;
                         }
                         openFileDialog1.Dispose();
                         openFileDialog1 = null;
