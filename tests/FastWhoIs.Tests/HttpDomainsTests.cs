@@ -24,7 +24,7 @@ namespace FastWhoIs.Tests
         public void GatheredNamesFromFileGoToTheQueueAndUnreachableUrlReportsError()
         {
             string page = Ui.TempFile(".html");
-            File.WriteAllText(page, "<p>Mail bravo.net or visit <a href=\"x\">verylongdomainname.org</a>, also bravo.net</p>");
+            File.WriteAllText(page, "<p>Mail+bravo.net or visit <a href=\"x\">verylongdomainname.org</a>, also+bravo.net</p>");
             const string unreachable = "http://127.0.0.1:9/page.html";
             Ui.NewDataFolder();
             Ui.StartProgram(new[] { "normal" }, main =>

@@ -111,18 +111,23 @@ namespace GarmeDor.FastWhoIs
                     // GetResponse throws for most non-success HTTP statuses, so those usually end
                     // in the catch block as an error rather than a warning.
                     HttpWebResponse webResp = (HttpWebResponse)webReq.GetResponse();
-                    genericObject.Object3 = webResp.StatusCode.ToString();
-
-                    if (webResp.StatusCode == HttpStatusCode.OK)
+                    // Disposing the response on every path, any status and any failure, releases
+                    // the connection.
+                    using (webResp)
                     {
-                        Encoding encFileEncoding = _encRequestEncoding;
-                        StreamReader srFileReader = new StreamReader(webResp.GetResponseStream(), encFileEncoding);
-                        sResponse = srFileReader.ReadToEnd();
+                        genericObject.Object3 = webResp.StatusCode.ToString();
 
-                        srFileReader.Close();
-                        webResp.Close();
-                        srFileReader.Dispose();
-                        srFileReader.Close();
+                        if (webResp.StatusCode == HttpStatusCode.OK)
+                        {
+                            Encoding encFileEncoding = _encRequestEncoding;
+                            StreamReader srFileReader = new StreamReader(webResp.GetResponseStream(), encFileEncoding);
+                            sResponse = srFileReader.ReadToEnd();
+
+                            srFileReader.Close();
+                            webResp.Close();
+                            srFileReader.Dispose();
+                            srFileReader.Close();
+                        }
                     }
                 }
 

@@ -23,9 +23,8 @@ namespace GarmeDor.FastWhoIs
             string htmlstr = null;
             try
             {
-                // The file is read as UTF-7, so UTF-8 or ANSI text with non-ASCII characters may
-                // come back garbled.
-                StreamReader sr = new StreamReader(filePath, System.Text.Encoding.UTF7);
+                // The file is read as UTF-8, unless a byte order mark names another encoding.
+                StreamReader sr = new StreamReader(filePath);
                 htmlstr = sr.ReadToEnd();
                 sr.Close();
             }
@@ -61,8 +60,9 @@ namespace GarmeDor.FastWhoIs
                     AppStringOperations appStringOperations = new AppStringOperations();
 
                     //Retrive the number of lines required.
-                    appStringOperations.ReadCharsToEndOfLineForNLines(responsestr.ToLower(),
+                    appComDomain.WhoIsParsedResponse = appStringOperations.ReadCharsToEndOfLineForNLines(responsestr.ToLower(),
                         iIndex, appCurrentWhoIsServer.OrReadNLines + 1);
+                    appComDomain.ContactSectionFound = AppDefs.WHOIS_SERVER_PARSING_CONTACT_SECTION_WAS_FOUND;
                 }
                 else
                 {

@@ -369,8 +369,8 @@ namespace GarmeDor.FastWhoIs
                 encodingFormat.Object2 = Encoding.ASCII;
                 cmbEncodingForAddress.Items.Add(encodingFormat);
 
-                // Select the second item on UTF7
-                cmbEncodingForAddress.SelectedIndex = 1;
+                // Select the third item on UTF8
+                cmbEncodingForAddress.SelectedIndex = 2;
 
                 // These are only suggestions in the editable combo. The address list itself stays
                 // empty until Add Address is pressed.
