@@ -256,12 +256,12 @@ namespace GarmeDor.FastWhoIs
 		public int ImageIndexActive
 		{
 			get{return _iImageIndexActive;}
-			set{_iImageIndexActive = value;}
+			set{SetUpPanel(value, _iImageIndexInactive, _iImageIndexPressed, _sToolTip);}
 		}
 		public int ImageIndexInactive
 		{
 			get{return _iImageIndexInactive;}
-			set{_iImageIndexInactive = value;}
+			set{SetUpPanel(_iImageIndexActive, value, _iImageIndexPressed, _sToolTip);}
 		}
 
 		public string ButtonCaption
@@ -283,9 +283,11 @@ namespace GarmeDor.FastWhoIs
 		{
 			if (e.Button == MouseButtons.Left)
 			{
-				if (e.X>=this.Left && e.X <=this.Left + this.Width && e.Y >=this.Top && e.Y <=this.Top + this.Height)
+				// The release point is taken from the picture or the caption to this control.
+				Point p = this.PointToClient(((Control)sender).PointToScreen(e.Location));
+				if (p.X >= 0 && p.X <= this.Width && p.Y >= 0 && p.Y <= this.Height)
 				{
-				    // ClickedUp fires only on a left-button release inside this range.
+				    // ClickedUp fires only on a left-button release inside this control.
 				    if (ClickedUp != null) 
 					{
 						// Hides the balloon and reapplies the stored text, so a changed ToolTip
