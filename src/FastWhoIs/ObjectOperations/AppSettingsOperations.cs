@@ -136,16 +136,20 @@ namespace FastWhoIs.ObjectOperations
 					System.IO.FileStream lSettingsFile = new System.IO.FileStream(lSettingfile,
 					FileMode.Create);
 
-					System.IO.StreamWriter lSettingsFileWriter = new System.IO.StreamWriter(lSettingsFile);
-					lSettingsFileWriter.Write(lSBSettings.ToString());
+					// Disposing the stream on every path releases the file, also when writing fails.
+					using (lSettingsFile)
+					{
+						System.IO.StreamWriter lSettingsFileWriter = new System.IO.StreamWriter(lSettingsFile);
+						lSettingsFileWriter.Write(lSBSettings.ToString());
 					
-					// The writer is flushed and closed after the stream flush, so its buffered
-					// text still reaches the file; closing the writer also closes the stream. An
-					// exception before these lines leaves both open.
-					lSettingsFile.Flush();
-					lSettingsFileWriter.Flush();
-					lSettingsFileWriter.Close();
-					lSettingsFile.Close();
+						// The writer is flushed and closed after the stream flush, so its buffered
+						// text still reaches the file; closing the writer also closes the stream. An
+						// exception before these lines leaves the closing to the using block.
+						lSettingsFile.Flush();
+						lSettingsFileWriter.Flush();
+						lSettingsFileWriter.Close();
+						lSettingsFile.Close();
+					}
 				
 			}
 			catch (Exception e)

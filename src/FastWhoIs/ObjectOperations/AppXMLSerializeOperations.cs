@@ -45,13 +45,18 @@ namespace FastWhoIs.ObjectOperations
             {   // WE NEED TO SERIALIZE THE FILE TO THE XML FORMAT
                 if (oStream != null)
                 {
-                    // The serializer is built from the runtime type of the list, so it must be the
-                    // same type the reader expects.
-                    XmlSerializer xS = new XmlSerializer(searchPatterns.GetType());
-                    xS.Serialize(oStream, searchPatterns);
-                    oStream.Flush();
-                    oStream.Close();
-                    oStream.Dispose();
+                    // Disposing the stream on every path releases the file, also when
+                    // serialisation fails.
+                    using (oStream)
+                    {
+                        // The serializer is built from the runtime type of the list, so it must be the
+                        // same type the reader expects.
+                        XmlSerializer xS = new XmlSerializer(searchPatterns.GetType());
+                        xS.Serialize(oStream, searchPatterns);
+                        oStream.Flush();
+                        oStream.Close();
+                        oStream.Dispose();
+                    }
                     oStream = null;
                 }
             }
@@ -109,6 +114,10 @@ namespace FastWhoIs.ObjectOperations
             }
             catch (Exception e)
             {   // ----THIS EXCEPTION CATCHES THE EXCEPTION FROM THE DESERIALIZE PART
+                if (patternsStream != null)
+                {
+                    patternsStream.Close();
+                }
                 error = new GarmeDor.FastWhoIs.AppError(GarmeDor.FastWhoIs.AppDefs.ERROR_OPERATIONS_COULD_NOT_DESERIALIZE_SEARCH_PATTERNS,
                                                                GarmeDor.FastWhoIs.AppDefs.ERROR_OPERATIONS_COULD_NOT_DESERIALIZE_SEARCH_PATTERNS_DETAILS,
                                                                e.StackTrace + " " + e.Message,

@@ -681,7 +681,7 @@ namespace GarmeDor.FastWhoIs
         public static int ERROR_GUI_WHOIS_SERVERS_CONFIGURATION_BUILT_SUCCESSFULLY = 84;
         public static string ERROR_GUI_WHOIS_SERVERS_CONFIGURATION_BUILT_SUCCESSFULLY_DETAILS = @"This will occur each time the application detects that the WhoIs Server configuration files are not there!";
         public static string ERROR_GUI_WHOIS_SERVERS_CONFIGURATION_BUILT_SUCCESSFULLY_TEXT = @"Whois Server configuration files built successfully!";
-        public static int ERROR_GUI_WHOIS_SERVERS_CONFIGURATION_BUILT_UNSUCCESSFULLY = 84;
+        public static int ERROR_GUI_WHOIS_SERVERS_CONFIGURATION_BUILT_UNSUCCESSFULLY = 123;
         public static string ERROR_GUI_WHOIS_SERVERS_CONFIGURATION_BUILT_UNSUCCESSFULLY_DETAILS = @"Whois Server configuration files could not be built! This means that the default Whois servers are not available. You can still use your own defined WhoIs servers.";
         public static string ERROR_GUI_WHOIS_SERVERS_CONFIGURATION_BUILT_UNSUCCESSFULLY_TEXT = @"Whois Server configuration files could not be built!";
 

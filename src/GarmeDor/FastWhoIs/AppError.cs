@@ -148,6 +148,8 @@ namespace GarmeDor.FastWhoIs
                 appFormCustomMessageWindow.ShowDialog();
 
                 _bIsOkOrCancel = appFormCustomMessageWindow.IsOKOrCancel;
+                // A window shown with ShowDialog is only hidden when it closes.
+                appFormCustomMessageWindow.Dispose();
                 return;
             }
         }

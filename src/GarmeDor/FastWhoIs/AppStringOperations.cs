@@ -34,15 +34,12 @@ namespace GarmeDor.FastWhoIs
                 // the text.
                 response = response.Replace(System.Environment.NewLine, "");
                 int Index1 = response.IndexOf(strTagStart);
-                // The end tag is searched from the start tag's position. When the start tag and
-                // end tag are the same, both give the same index and the result is empty.
-                int Index2 = response.IndexOf(strTagEnd, (Index1 < 0 ? 0 : Index1));
+                // The end tag is searched after the start tag, so identical tags work too.
+                int Index2 = response.IndexOf(strTagEnd, (Index1 < 0 ? 0 : Index1 + strTagStart.Length));
 
                 if ((Index1 != -1 && Index2 != -1))
                 {
 
-                    // If the end tag is found inside the start tag, the length is negative.
-                    // Substring then throws, and the catch returns an empty string.
                     retString = response.Substring(Index1 + strTagStart.Length, (Index2 - (Index1 + strTagStart.Length)));
 
                 }
@@ -86,9 +83,8 @@ namespace GarmeDor.FastWhoIs
                     {
                         break;
                     }
-                    // This compares a char with a string, so it is never equal and spaces are
-                    // kept.
-                    if (!subString[j].Equals(" "))
+                    // Spaces are left out.
+                    if (!subString[j].Equals(AppDefs.SPACE))
                     {
                         sb.Append(subString[j]);
                     }
@@ -204,9 +200,8 @@ namespace GarmeDor.FastWhoIs
                     //add to collection if new line detected and cleear current string
                     if (!(subString[j].ToString().Equals("\r") || subString[j].ToString().Equals("\n")))
                     {
-                        // This compares a char with a string, so it is never equal and spaces are
-                        // kept until the Trim below.
-                        if (subString[j].Equals(" "))
+                        // Spaces are left out.
+                        if (subString[j].Equals(AppDefs.SPACE))
                         {
                             continue;//dont  append it and do nothing
                         }

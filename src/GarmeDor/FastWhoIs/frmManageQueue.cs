@@ -682,10 +682,13 @@ namespace GarmeDor.FastWhoIs
                 lstQueueItems.Items.Clear();
                 // The list is rebuilt in queue order. Unlike InitializeForm, items with a null
                 // Object1 are listed too.
-                foreach (AppGenericObject item in _frmMain.Queue)
+                lock (_frmMain.Queue)
                 {
-                    lstQueueItems.Items.Add(item);
-                    lblItemsCount.Text = lstQueueItems.Items.Count.ToString();
+                    foreach (AppGenericObject item in _frmMain.Queue)
+                    {
+                        lstQueueItems.Items.Add(item);
+                        lblItemsCount.Text = lstQueueItems.Items.Count.ToString();
+                    }
                 }
                 // The count is set again after the loop so that an empty queue shows 0.
                 lblItemsCount.Text = lstQueueItems.Items.Count.ToString();

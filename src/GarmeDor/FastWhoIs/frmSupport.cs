@@ -511,6 +511,7 @@ namespace GarmeDor.FastWhoIs
                 frmAbt.Error.HandleError(true,false);
                 // An about form that failed to initialize is never shown; its own error is
                 // reported instead.
+                frmAbt.Dispose();
                 return;
             }
 
