@@ -56,7 +56,7 @@ namespace GarmeDor.FastWhoIs
         #endregion Win32 ClipBoard Viewer
 
         /// <summary>
-        /// Named mutexes, created initially owned. mutQueryResult serves as a Monitor lock in
+        /// Named mutexes, created initially owned. mutQueryResult serves as a lock object in
         /// btnExportResult_Click, and mutQueue is passed to the queue form.
         /// </summary>
         private static Mutex mut = new Mutex(true, "SRMutex");
@@ -1983,12 +1983,10 @@ namespace GarmeDor.FastWhoIs
                         // Put The Text Read From The Clipboard Into The Queue
                         try
                         {
-                            ArrayList mut;
                             // Queue access is guarded by locking on the ArrayList instance itself.
                             // RunWhoIsQuery and the run button take the same lock, and
                             // frmManageQueue receives this list too.
-                            System.Threading.Monitor.Enter(mut = _arrQueue);
-                            try
+                            lock (_arrQueue)
                             {
                                 // Update Queue
                                 AppGenericObject obj = new AppGenericObject();
@@ -2007,10 +2005,6 @@ namespace GarmeDor.FastWhoIs
                                 {
                                     _frmQueue.AddElementToList(obj);
                                 }
-                            }
-                            finally
-                            {
-                                System.Threading.Monitor.Exit(mut);
                             }
                         }
                         catch
@@ -2194,9 +2188,7 @@ namespace GarmeDor.FastWhoIs
                 {
                     progressBarWhoIs.Visible = false;
                 }
-                ProgressBar mut;
-                System.Threading.Monitor.Enter(mut = progressBarWhoIs);
-                try
+                lock (progressBarWhoIs)
                 {
                     if (_iProgressBarValue >= progressBarWhoIs.Maximum)
                     {
@@ -2213,10 +2205,6 @@ namespace GarmeDor.FastWhoIs
                     }
 
                     progressBarWhoIs.Value = _iProgressBarValue;
-                }
-                finally
-                {
-                    System.Threading.Monitor.Exit(mut);
                 }
             }
             catch (Exception)
@@ -2275,10 +2263,7 @@ namespace GarmeDor.FastWhoIs
         {
             try
             {
-                RichTextBox mut;
-                System.Threading.Monitor.Enter(mut = txtQueryResult);
-
-                try
+                lock (txtQueryResult)
                 {
                     if (AppCurrentContext.GetInstance().ActiveLicenseKey.Equals(""))
                     {
@@ -2340,10 +2325,6 @@ namespace GarmeDor.FastWhoIs
                         }
                     }
                 }
-                finally
-                {
-                    System.Threading.Monitor.Exit(mut);
-                }
             }
             catch (Exception e)
             {
@@ -2359,16 +2340,9 @@ namespace GarmeDor.FastWhoIs
         {
             try
             {
-                frmMain mut;
-                System.Threading.Monitor.Enter(mut = this);
-
-                try
+                lock (this)
                 {
                     // Do nothing here as error events are ignored currently
-                }
-                finally
-                {
-                    System.Threading.Monitor.Exit(mut);
                 }
             }
             catch (Exception e)
@@ -2390,10 +2364,7 @@ namespace GarmeDor.FastWhoIs
         {
             try
             {
-                ProgressBar mut;
-                System.Threading.Monitor.Enter(mut = progressBarWhoIs);
-
-                try
+                lock (progressBarWhoIs)
                 {
                     btnRunQueryDomain.Enabled = true;
                     btnStopQueryDomain.Enabled = false;
@@ -2405,10 +2376,6 @@ namespace GarmeDor.FastWhoIs
                     // Stop Progress Bar
                     _iProgressBarValue = 0;
                     progressBarWhoIs.Value = _iProgressBarValue;
-                }
-                finally
-                {
-                    System.Threading.Monitor.Exit(mut);
                 }
             }
             catch (Exception e)
@@ -2470,10 +2437,7 @@ namespace GarmeDor.FastWhoIs
                 {
                     try
                     {
-                        ArrayList mut;
-                        System.Threading.Monitor.Enter(mut = _arrQueue);
-
-                        try
+                        lock (_arrQueue)
                         {
                             string clipboardTextString = cmbClipboardStrings.Text;
                             // Recording the text as last seen keeps the clipboard tick from
@@ -2490,10 +2454,6 @@ namespace GarmeDor.FastWhoIs
                             {
                                 _frmQueue.AddElementToList(obj);
                             }
-                        }
-                        finally
-                        {
-                            System.Threading.Monitor.Exit(mut);
                         }
                     }
                     catch
@@ -2536,10 +2496,7 @@ namespace GarmeDor.FastWhoIs
         {
             try
             {
-                frmMain mut;
-                System.Threading.Monitor.Enter(mut = this);
-
-                try
+                lock (this)
                 {
                     if (whoisInfo != null)
                     {
@@ -2561,10 +2518,7 @@ namespace GarmeDor.FastWhoIs
                     // Get The Queue Element With The Lowest ID
                     try
                     {
-                        ArrayList mut2;
-                        System.Threading.Monitor.Enter(mut2 = _arrQueue);
-
-                        try
+                        lock (_arrQueue)
                         {
                             // The lowest Object2 wins, so the queue runs first in, first out by
                             // counter, not by position in the list. For counters 7, 3 and 9, the
@@ -2583,10 +2537,6 @@ namespace GarmeDor.FastWhoIs
                                     }
                                 }
                             }
-                        }
-                        finally
-                        {
-                            System.Threading.Monitor.Exit(mut2);
                         }
                     }
                     catch
@@ -2683,20 +2633,13 @@ namespace GarmeDor.FastWhoIs
                                 FlickerControl(lblProcessInformation);
                                 try
                                 {
-                                    ArrayList mut2;
-                                    System.Threading.Monitor.Enter(mut2 = _arrQueue);
-
-                                    try
+                                    lock (_arrQueue)
                                     {
                                         _arrQueue.Remove(obj);
                                         if (_frmQueue != null && !_frmQueue.IsDisposed)
                                         {
                                             _frmQueue.RemoveElementFromList(obj);
                                         }
-                                    }
-                                    finally
-                                    {
-                                        System.Threading.Monitor.Exit(mut2);
                                     }
                                 }
                                 catch
@@ -2732,10 +2675,7 @@ namespace GarmeDor.FastWhoIs
                     // Remove The Element From The Queue
                     try
                     {
-                        ArrayList mut2;
-                        System.Threading.Monitor.Enter(mut2 = _arrQueue);
-
-                        try
+                        lock (_arrQueue)
                         {
                             // Removal comes after the thread start, so the item is dropped only
                             // for a query that was actually launched.
@@ -2744,10 +2684,6 @@ namespace GarmeDor.FastWhoIs
                             {
                                 _frmQueue.RemoveElementFromList(obj);
                             }
-                        }
-                        finally
-                        {
-                            System.Threading.Monitor.Exit(mut2);
                         }
                     }
                     catch
@@ -2758,10 +2694,6 @@ namespace GarmeDor.FastWhoIs
                     {
                         return;
                     }
-                }
-                finally
-                {
-                    System.Threading.Monitor.Exit(mut);
                 }
             }
             catch (Exception ex)
@@ -3029,16 +2961,9 @@ namespace GarmeDor.FastWhoIs
         {
             try
             {
-                RichTextBox mut;
-                System.Threading.Monitor.Enter(mut = txtQueryResult);
-
-                try
+                lock (txtQueryResult)
                 {
                     txtQueryResult.Text = "";
-                }
-                finally
-                {
-                    System.Threading.Monitor.Exit(mut);
                 }
             }
             catch
@@ -3114,7 +3039,7 @@ namespace GarmeDor.FastWhoIs
         }
 
         /// <summary>
-        /// The Monitor lock uses mutQueryResult only as a lock object; it does not wait on the
+        /// The lock uses mutQueryResult only as a lock object; it does not wait on the
         /// mutex itself. The user must confirm first. Content is written with Write, appended or
         /// overwriting according to the append checkbox.
         /// </summary>
@@ -3122,9 +3047,7 @@ namespace GarmeDor.FastWhoIs
         {
             try
             {
-                System.Threading.Mutex mut;
-                System.Threading.Monitor.Enter(mut = mutQueryResult);
-                try
+                lock (mutQueryResult)
                 {
                     AppError error =
                         new AppError(
@@ -3190,10 +3113,6 @@ namespace GarmeDor.FastWhoIs
                     tw.Write(content);
                     tw.Close();
                 }
-                finally
-                {
-                    System.Threading.Monitor.Exit(mut);
-                }
             }
             catch (Exception ex)
             {
@@ -3222,9 +3141,7 @@ namespace GarmeDor.FastWhoIs
                     AppDefs.ERROR_GUI_ARE_YOU_SURE_YOU_WANT_IMPORT_CONTENTS_FROM_FILE_INTO_QUERY_RESULT_TEXT);
                 error.HandleError(true, false);
 
-                RichTextBox mut;
-                System.Threading.Monitor.Enter(mut = txtQueryResult);
-                try
+                lock (txtQueryResult)
                 {
                     if (!error.IsOkOrCancel)
                     {
@@ -3283,10 +3200,6 @@ namespace GarmeDor.FastWhoIs
                             txtQueryResult.Text = textIn;
                         }
                     }
-                }
-                finally
-                {
-                    System.Threading.Monitor.Exit(mut);
                 }
             }
             catch (Exception ex)
