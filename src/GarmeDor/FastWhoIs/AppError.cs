@@ -87,9 +87,9 @@ namespace GarmeDor.FastWhoIs
                     messageWindowTitle = AppDefs.ERROR_TYPE_QUESTION_TITLE;
                 }
 
-                // The defaults of 1 apply only when the type matches none of the four known
-                // values; the title then stays empty.
-                int messageWindowPictureType = 1;
+                // The info picture and OK button defaults apply only when the type matches none
+                // of the four known values; the title then stays empty.
+                int messageWindowPictureType = AppDefs.MESSAGE_WINDOW_PICTURE_TYPE_INFO;
                 if (_sErrorType.Equals(AppDefs.ERROR_TYPE_ERROR))
                 {
                     messageWindowPictureType = AppDefs.MESSAGE_WINDOW_PICTURE_TYPE_ERROR;
@@ -109,7 +109,7 @@ namespace GarmeDor.FastWhoIs
 
                 // Only questions get Yes/No buttons; errors, warnings and info all get a single
                 // OK.
-                int messageWindowButtonType = 1;
+                int messageWindowButtonType = AppDefs.MESSAGE_WINDOW_BUTTON_TYPE_OK;
                 if (_sErrorType.Equals(AppDefs.ERROR_TYPE_ERROR))
                 {
                     messageWindowButtonType = AppDefs.MESSAGE_WINDOW_BUTTON_TYPE_OK;
