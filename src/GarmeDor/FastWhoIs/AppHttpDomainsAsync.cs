@@ -12,7 +12,7 @@ namespace GarmeDor.FastWhoIs
     {
         #region CLASS PROPERTIES
 
-        private frmHttpDomains _frmMainForm;
+        private frmHttpDomains _frmHttpDomains;
         private bool _bIsRunning;
         private string _sRequestURL = null;
         private List<string> _lstPatternList = new List<string>();
@@ -22,9 +22,9 @@ namespace GarmeDor.FastWhoIs
 
         #region CLASS INITIALIZATION
 
-        public AppHttpDomainsAsync(frmHttpDomains _frmMainFormParam)
+        public AppHttpDomainsAsync(frmHttpDomains _frmHttpDomainsParam)
         {
-            this._frmMainForm = _frmMainFormParam;
+            this._frmHttpDomains = _frmHttpDomainsParam;
             this._bIsRunning = true;
         }
 
@@ -45,27 +45,27 @@ namespace GarmeDor.FastWhoIs
         /// Invoke marshals the call onto the form's UI thread. Any failure is ignored so the worker
         /// can finish even when the form is gone.
         /// </summary>
-        public void SignalMainFormWithDomainNames(List<string> domainNames, List<string> followUpDomainNames)
+        public void SignalFormWithDomainNames(List<string> domainNames, List<string> followUpDomainNames)
         {
             try
             {
-                _frmMainForm.Invoke(_frmMainForm._dlgDelegateThreadResponseDomainNames, domainNames, followUpDomainNames);
+                _frmHttpDomains.Invoke(_frmHttpDomains._dlgDelegateThreadResponseDomainNames, domainNames, followUpDomainNames);
             }
             catch(Exception)
             {
-                // Very probably the main (parent) form got closed and the Invoke should not happen.
+                // Very probably the parent form got closed and the Invoke should not happen.
             }
         }
 
-        public void SignalMainFormWithWebPageResponse(string webResponse, object extra)
+        public void SignalFormWithWebPageResponse(string webResponse, object extra)
         {
             try
             {
-                _frmMainForm.Invoke(_frmMainForm._dlgDelegateThreadPageResponse, webResponse, extra);
+                _frmHttpDomains.Invoke(_frmHttpDomains._dlgDelegateThreadPageResponse, webResponse, extra);
             }
             catch (Exception)
             {
-                // Very probably the parent (main) form has been closed and the Invoke should not happen.
+                // Very probably the parent form has been closed and the Invoke should not happen.
             }
         }
 
@@ -156,7 +156,7 @@ namespace GarmeDor.FastWhoIs
 
                 // Domain names are sent before the status, so the form gets them even when the
                 // status later reports a warning.
-                SignalMainFormWithDomainNames(patternResults, null);
+                SignalFormWithDomainNames(patternResults, null);
 
                 genericObject.Specificator = "RESPONSE_RETRIEVED";
 
@@ -165,12 +165,12 @@ namespace GarmeDor.FastWhoIs
                 if (genericObject.Object3.Equals("FILE") || genericObject.Object3.Equals(HttpStatusCode.OK.ToString()))
                 {
                     genericObject.Object1 = "GOOD";
-                    SignalMainFormWithWebPageResponse(string.Empty, genericObject);
+                    SignalFormWithWebPageResponse(string.Empty, genericObject);
                 }
                 else
                 {
                     genericObject.Object1 = "WARNING";
-                    SignalMainFormWithWebPageResponse(string.Empty, genericObject);
+                    SignalFormWithWebPageResponse(string.Empty, genericObject);
                 }
             }
             catch(Exception exAny)
@@ -178,7 +178,7 @@ namespace GarmeDor.FastWhoIs
                 genericObject.Object1 = "ERROR";
                 genericObject.Object6 = exAny.StackTrace;
                 genericObject.Object7 = exAny.Message;
-                SignalMainFormWithWebPageResponse(string.Empty, genericObject);
+                SignalFormWithWebPageResponse(string.Empty, genericObject);
             }
             finally
             {

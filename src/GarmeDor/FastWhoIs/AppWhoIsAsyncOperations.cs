@@ -150,7 +150,7 @@ namespace GarmeDor.FastWhoIs
 
             // Runs on the calling thread. The caller is expected to start this on a worker thread,
             // since Invoke would block if called from the UI thread.
-            RunX();
+            RunQueries();
 
 
 
@@ -161,7 +161,7 @@ namespace GarmeDor.FastWhoIs
         //actual run
 
 
-        private void RunX()
+        private void RunQueries()
         {
 
 
@@ -342,21 +342,21 @@ namespace GarmeDor.FastWhoIs
                                 // CREATE second whois server parameters from parent whois
                                 // not including default config settings from the server
                                 //------------------------
-                                AppWhoIsServer neWhoisServer = new AppWhoIsServer();
-                                neWhoisServer.WhoIsServerName = retString;
-                                neWhoisServer.WhoIsServerURL = retString;
+                                AppWhoIsServer newWhoisServer = new AppWhoIsServer();
+                                newWhoisServer.WhoIsServerName = retString;
+                                newWhoisServer.WhoIsServerURL = retString;
                                 // The referral server copies every setting from its parent, and
                                 // then its own configuration file, if present, replaces the marker
                                 // and the not-registered rule.
-                                neWhoisServer.StartReading = whoisServer.StartReading;
-                                neWhoisServer.WarnIfLastLineIs = whoisServer.WarnIfLastLineIs;
-                                neWhoisServer.OrReadNLines = whoisServer.OrReadNLines;
-                                neWhoisServer.TargetWhoIsServer = whoisServer.TargetWhoIsServer;
-                                neWhoisServer.ContactTemplate = whoisServer.ContactTemplate;
-                                neWhoisServer.DomainNotRegisteredIf = whoisServer.DomainNotRegisteredIf;
-                                neWhoisServer.PriorityLevel = whoisServer.PriorityLevel;
-                                neWhoisServer.IsDefault = whoisServer.IsDefault;
-                                neWhoisServer.AllowParsingContacts = whoisServer.AllowParsingContacts;
+                                newWhoisServer.StartReading = whoisServer.StartReading;
+                                newWhoisServer.WarnIfLastLineIs = whoisServer.WarnIfLastLineIs;
+                                newWhoisServer.OrReadNLines = whoisServer.OrReadNLines;
+                                newWhoisServer.TargetWhoIsServer = whoisServer.TargetWhoIsServer;
+                                newWhoisServer.ContactTemplate = whoisServer.ContactTemplate;
+                                newWhoisServer.DomainNotRegisteredIf = whoisServer.DomainNotRegisteredIf;
+                                newWhoisServer.PriorityLevel = whoisServer.PriorityLevel;
+                                newWhoisServer.IsDefault = whoisServer.IsDefault;
+                                newWhoisServer.AllowParsingContacts = whoisServer.AllowParsingContacts;
 
                                 //---------------------
                                 sLog += "        Created second WhoIs server: OK " + AppDefs.NEWLINE;
@@ -370,13 +370,13 @@ namespace GarmeDor.FastWhoIs
                                 // This looks up a file named after the referral URL. If it is
                                 // missing, the defaults are used; the parent's copied values are
                                 // not kept.
-                                serverOps.GetConfigurationPropertiesForWhoIsServer(neWhoisServer);
+                                serverOps.GetConfigurationPropertiesForWhoIsServer(newWhoisServer);
 
 
                                 //------------------
                                 // query the new whois
                                 sLog += "        Query second WhoIs server for domain " + comDomain.DomainName + AppDefs.NEWLINE;
-                                SignalProgressBarInForm("Domain is :" + domainName + " WhoIs Server is:" + strWho + " Second WhoIs Server is:" + neWhoisServer.WhoIsServerName);
+                                SignalProgressBarInForm("Domain is :" + domainName + " WhoIs Server is:" + strWho + " Second WhoIs Server is:" + newWhoisServer.WhoIsServerName);
 
 
 
@@ -384,7 +384,7 @@ namespace GarmeDor.FastWhoIs
 
                                 // The referral answer is sent to the form as raw text. It is not
                                 // checked against the not-registered rule.
-                                string retStr1 = whoisOps1.WhoisDomain(comDomain.DomainName, neWhoisServer.WhoIsServerURL);
+                                string retStr1 = whoisOps1.WhoisDomain(comDomain.DomainName, newWhoisServer.WhoIsServerURL);
 
                                 //Results
 
@@ -468,7 +468,7 @@ namespace GarmeDor.FastWhoIs
 
                 //store log into Master Log and also call gui with results at the end
                 string extralog = sLog;
-                // MasterLog was reset at the start of RunX, so it holds only this run's log.
+                // MasterLog was reset at the start of RunQueries, so it holds only this run's log.
                 MasterLog += extralog;
 
                 try
