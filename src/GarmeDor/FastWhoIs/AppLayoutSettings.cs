@@ -32,9 +32,9 @@ namespace GarmeDor.FastWhoIs
             _bReadClipboardTextEvery = true;
             // Defaults: clipboard read every 10 seconds and a query every 1 second, both switched
             // on.
-            _dReadClipboardTextEveryXSeconds = (decimal)10;
+            _dReadClipboardTextEveryXSeconds = 10m;
             _bRunWhoisQueryEvery = true;
-            _dRunWhoisQueryEveryYSeconds = (decimal)1;
+            _dRunWhoisQueryEveryYSeconds = 1m;
             // An empty SelectedServer means no server chosen, even though UseSelectedServer
             // defaults to true.
             _sSelectedServer = string.Empty;

@@ -1195,7 +1195,7 @@ namespace GarmeDor.FastWhoIs
 
                 if (selIndex - 1 >= 0)
                 {
-                    object temp = (object)lstGatheredDomainNames.Items[selIndex - 1];
+                    object temp = lstGatheredDomainNames.Items[selIndex - 1];
                     lstGatheredDomainNames.Items[selIndex - 1] = lstGatheredDomainNames.Items[selIndex];
                     lstGatheredDomainNames.Items[selIndex] = temp;
 
@@ -1223,7 +1223,7 @@ namespace GarmeDor.FastWhoIs
 
                     if (selIndex + 1 < lstGatheredDomainNames.Items.Count)
                     {
-                        object temp = (object)lstGatheredDomainNames.Items[selIndex + 1];
+                        object temp = lstGatheredDomainNames.Items[selIndex + 1];
                         lstGatheredDomainNames.Items[selIndex + 1] = lstGatheredDomainNames.Items[selIndex];
                         lstGatheredDomainNames.Items[selIndex] = temp;
 

@@ -15,7 +15,7 @@ namespace GarmeDor.FastWhoIs
     {
         /// <summary>
         /// This is my private ArrayList that contains a list of my 
-        /// GenericPanel Panel controls.
+        /// Panel controls.
         /// </summary>
         private ArrayList _arrPanels;
         
@@ -86,19 +86,19 @@ namespace GarmeDor.FastWhoIs
         private System.Windows.Forms.Panel pnlFourthCommand;
 
         /// <summary>
-        /// This is my UltraColors colored user control button 
+        /// This is my ucPanel user control button 
         /// that is used to "Contact".
         /// </summary>
         private ucPanel ucContact;
         
         /// <summary>
-        /// This is my UltraColors colored user control button 
+        /// This is my ucPanel user control button 
         /// that is used to "Exit".
         /// </summary>
         private ucPanel ucExit;
 
         /// <summary>
-        /// This is my UltraColors user control panel button 
+        /// This is my ucPanel user control button 
         /// that is used to "About".
         /// </summary>
         private ucPanel ucThird;
@@ -109,7 +109,7 @@ namespace GarmeDor.FastWhoIs
         private System.Windows.Forms.Panel pnlThirdCommand;
 
         /// <summary>
-        /// This is my UltraColors user control panel button 
+        /// This is my ucPanel user control button 
         /// that is used to "How To".
         /// </summary>
         private ucPanel ucAfterInstall;
